@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/CoeMod/COESubSiteMaster.master" AutoEventWireup="true" CodeFile="Studentwise_Arrear_List.aspx.cs" Inherits="Studentwise_Arrear_List" EnableEventValidation="false" MaintainScrollPositionOnPostBack="true" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/CoeMod/COESubSiteMaster.master" AutoEventWireup="true" CodeBehind="Studentwise_Arrear_List.aspx.cs" Inherits="Studentwise_Arrear_List" EnableEventValidation="false" MaintainScrollPositionOnPostBack="true" %>
 <%@ Register Assembly="FarPoint.Web.Spread" Namespace="FarPoint.Web.Spread" TagPrefix="FarPoint" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">

@@ -49,6 +49,8 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
     string columnPo = ""; string strCO_POs = ""; string colCO = ""; string colPO = ""; int PollsoSno = 0; string Poll; string Polldo_SNO;
     int max_count = 0; double perc_val = 0; string passmark = ""; int coef; int max_mark; Double per_weightage;
     int hsno = 0; int irow; string cell_status; double cellstatusvalue;
+    string collegecode = "";
+    SqlConnection con = new SqlConnection(new DataAccess().GetConnectionString());
     #endregion
 
     #region Load
@@ -302,6 +304,111 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
         }
     }
 
+    /// <summary>
+    /// The signed-in user's own-rights flag, the @single_user of bind_degree and bind_branch.
+    /// </summary>
+    public string getSingleUser()
+    {
+        return Convert.ToString(Session["single_user"]);
+    }
+
+    /// <summary>
+    /// The signed-in user's group, the @group_code of bind_degree and bind_branch.
+    /// </summary>
+    public string GetUserapplNo()
+    {
+        return Convert.ToString(Session["group_code"]);
+    }
+
+    /// <summary>
+    /// The first row of a query as column name to value.
+    /// </summary>
+    public Hashtable GetFunctionLV(string sql)
+    {
+        Hashtable hatvalue = new Hashtable();
+        DataSet dsvalue = dacc.select_method(sql, hat, "Text");
+        if (dsvalue.Tables.Count > 0 && dsvalue.Tables[0].Rows.Count > 0)
+        {
+            foreach (DataColumn column in dsvalue.Tables[0].Columns)
+            {
+                hatvalue[column.ColumnName] = dsvalue.Tables[0].Rows[0][column];
+            }
+        }
+        return hatvalue;
+    }
+
+    /// <summary>
+    /// The value of a key, its name matched without regard to case.
+    /// </summary>
+    public object GetCorrespondingKey(string key, Hashtable hatvalue)
+    {
+        foreach (DictionaryEntry entry in hatvalue)
+        {
+            if (string.Equals(Convert.ToString(entry.Key), key, StringComparison.OrdinalIgnoreCase))
+            {
+                return entry.Value;
+            }
+        }
+        return null;
+    }
+
+    public bool checkArrlist(ArrayList list, string value)
+    {
+        return list.Contains(value);
+    }
+
+    /// <summary>
+    /// Puts the user's flag and column choices into hat: "1" for a column the user's Master_settings show, else "0".
+    /// </summary>
+    public void chkAch()
+    {
+        hat["single_user"] = Convert.ToString(Session["single_user"]);
+        Hashtable settings = new Hashtable();
+        SqlCommand cmdsettings = new SqlCommand("select settings,value from Master_settings where usercode=@usercode", DA.GetConnection());
+        cmdsettings.Parameters.AddWithValue("@usercode", Convert.ToString(Session["usercode"]));
+        using (SqlDataReader drsettings = cmdsettings.ExecuteReader(CommandBehavior.CloseConnection))
+        {
+            while (drsettings.Read())
+            {
+                settings[Convert.ToString(drsettings["settings"])] = Convert.ToString(drsettings["value"]);
+            }
+        }
+        string[] columns = { "roll_no_column", "reg_no", "stud_type", "stud_name", "batch_year", "admission_no", "app_no", "exam_code", "stud_code", "reason", "degree", "pageindex" };
+        foreach (string column in columns)
+        {
+            hat[column] = Convert.ToString(settings[column]) == "1" ? "1" : "0";
+        }
+    }
+
+    /// <summary>
+    /// Copies a column of dsfrom's table into dsto's table, under the header, at the position.
+    /// </summary>
+    public void datainseat(DataSet dsto, DataSet dsfrom, int table, string header, string column, int position)
+    {
+        DataTable from = dsfrom.Tables[table];
+        if (!from.Columns.Contains(column))
+        {
+            return;
+        }
+        while (dsto.Tables.Count <= table)
+        {
+            dsto.Tables.Add();
+        }
+        DataTable to = dsto.Tables[table];
+        if (!to.Columns.Contains(header))
+        {
+            to.Columns.Add(header).SetOrdinal(Math.Min(position, to.Columns.Count));
+        }
+        for (int row = 0; row < from.Rows.Count; row++)
+        {
+            if (to.Rows.Count <= row)
+            {
+                to.Rows.Add(to.NewRow());
+            }
+            to.Rows[row][header] = from.Rows[row][column];
+        }
+    }
+
     private static string EscapeSqlText(string value)
     {
         return Convert.ToString(value).Replace("'", "''");
@@ -377,10 +484,11 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
         for (int b = 0; b <= batchCount; b++)
         {
             int tempYear = Convert.ToInt32(curYear) - b; //Always Minus Batch Year Cause We Connecting With The Newer Table.
-            string classCountQ = "Select distinct batch_year,course_id,degree.Degree_Code,current_semester,Acronym+'-'+ Department.Dept_Acronym+'-'+ sections as Section from Registration,degree,course,Department WHERE batch_year = " + tempYear + " And course_id = '" + EscapeSqlText(ddldegree.SelectedItem.Value) + "'";
+            string classCountQ = "Select distinct batch_year,degree.course_id,degree.Degree_Code,current_semester,Acronym+'-'+ Department.Dept_Acronym+'-'+ sections as Section from Registration,degree,course,Department WHERE batch_year = " + tempYear + " And degree.course_id = '" + EscapeSqlText(ddldegree.SelectedItem.Value) + "'";
             classCountQ = classCountQ + " And cc=0 And exam_flag<>'DEBAR'";
             classCountQ = classCountQ + " And degree.college_code = course.college_code And degree.Course_Id=course.Course_Id";
             classCountQ = classCountQ + " And Department.Dept_Code=degree.Dept_Code";
+            classCountQ = classCountQ + " And Registration.degree_code=degree.Degree_Code";
             classCountQ = classCountQ + " And degree.Degree_Code='" + EscapeSqlText(ddlbranch.SelectedItem.Value) + "'";
             classCountQ = classCountQ + " Order By batch_year,course_id,degree.Degree_Code,current_semester,Acronym+'-'+ Department.Dept_Acronym+'-'+ sections";
             dsClassCount = dacc.select_method(classCountQ, hat, "Text");
