@@ -11,8 +11,9 @@ using DravanoDataAccess;
 /// <summary>
 /// Moderation for Internal: lifts internal marks that fall short of the subject's internal minimum
 /// by a moderation mark, records each moderation so it can be taken back, and takes it back.
+/// The compiled page class does not mark itself as needing the session, so this class does.
 /// </summary>
-public partial class Exam_moderation_forInternal : System.Web.UI.Page
+public partial class Exam_moderation_forInternal : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     #region Fields
     protected global::System.Web.UI.ScriptManager scrptmngr;
@@ -191,9 +192,7 @@ public partial class Exam_moderation_forInternal : System.Web.UI.Page
         }
     }
 
-    /// <summary>
-    /// Forgets the loaded results: both grids emptied, grids, Save and Delete hidden.
-    /// </summary>
+    // Forgets the loaded results: grids emptied; grids, Save and Delete hidden.
     public void ClearResults()
     {
         ViewState.Remove("exam_code");
@@ -357,9 +356,7 @@ public partial class Exam_moderation_forInternal : System.Web.UI.Page
         }
     }
 
-    /// <summary>
-    /// A command on the key of one mark entry (exam, student, subject).
-    /// </summary>
+    // A command on the key of one mark entry (exam, student, subject).
     private static SqlCommand KeyCommand(string sql, int examCode, string rollNo, int subjectNo)
     {
         SqlCommand cmd = new SqlCommand(sql);
@@ -412,8 +409,7 @@ public partial class Exam_moderation_forInternal : System.Web.UI.Page
     {
         try
         {
-            if (!signedIn) return;
-            ClearResults();
+            if (signedIn) ClearResults();
         }
         catch (Exception ex)
         {
@@ -424,8 +420,7 @@ public partial class Exam_moderation_forInternal : System.Web.UI.Page
     {
         try
         {
-            if (!signedIn) return;
-            ClearResults();
+            if (signedIn) ClearResults();
         }
         catch (Exception ex)
         {
@@ -463,8 +458,7 @@ public partial class Exam_moderation_forInternal : System.Web.UI.Page
     {
         try
         {
-            if (!signedIn) return;
-            ClearResults();
+            if (signedIn) ClearResults();
         }
         catch (Exception ex)
         {
@@ -475,8 +469,7 @@ public partial class Exam_moderation_forInternal : System.Web.UI.Page
     {
         try
         {
-            if (!signedIn) return;
-            ClearResults();
+            if (signedIn) ClearResults();
         }
         catch (Exception ex)
         {
