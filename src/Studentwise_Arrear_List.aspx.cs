@@ -132,7 +132,7 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
                 Session["column_header"] = hat;
             }
          schoolsettingcmdd = new SqlCommand(colordrs, DA.GetConnection());
-            schoolsettingddr = schoolsettingcmdd.ExecuteReader();
+            schoolsettingddr = schoolsettingcmdd.ExecuteReader(CommandBehavior.CloseConnection);
             if (schoolsettingddr.HasRows == true)
             {
                 hat.Clear();
@@ -148,6 +148,7 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
                 Session["column_header"] = hat;
 
             }
+            schoolsettingddr.Close();
             if (!IsPostBack)
             {
                 FpSpread1.Visible = false;
@@ -180,6 +181,7 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
                 ddlbatch.DataValueField = "batch_year";
                 ddlbatch.DataBind();
             }
+            dr.Close();
         }
         catch (Exception ex)
         {
@@ -566,10 +568,10 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
             if (ds3.Tables.Count > 0 && ds3.Tables[0].Rows.Count > 0)
             {
                 #region Grab The Degree Details
+                StudAppNoArr[c] = "";
                 for (int ro = 0; ro < ds3.Tables[0].Rows.Count; ro++)
                 {
                     string tempAdm = Convert.ToString(ds3.Tables[0].Rows[ro]["roll_admit"]);
-                    StudAppNoArr[c] = "";
                     if (tempAdm.Trim() != "")
                     {
                         for (int tempRO = 0; tempRO < ds3.Tables[0].Rows.Count; tempRO++)
@@ -587,6 +589,7 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
                 #endregion
 
                 #region Grab The Special Data
+                DataSet dsSeat = new DataSet();
                 for (int preProv = 0; preProv < tempStudAppArr.Length; preProv++)
                 {
                     tempStudAppArrVal = tempStudAppArr[preProv];
@@ -595,20 +598,20 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
                         Boolean daFlag = false;
                         //Seating Arrangement
                         string seatArrCom = "Select * From Exam_Seat_Detail Where App_No In ('" + tempStudAppArrVal + "')";
-                        ds3.Clear();
-                        ds3.Dispose();
-                        ds3 = dacc.select_method(seatArrCom, hat, "Text");
-                        if (ds3.Tables.Count > 0 && ds3.Tables[0].Rows.Count > 0)
+                        dsSeat.Clear();
+                        dsSeat.Dispose();
+                        dsSeat = dacc.select_method(seatArrCom, hat, "Text");
+                        if (dsSeat.Tables.Count > 0 && dsSeat.Tables[0].Rows.Count > 0)
                         {
                             daFlag = true; //Yet Exam Seat Allocation Yet Done
                         }
                         if (daFlag == false)
                         {
                             seatArrCom = "Select * From Exam_Attendance Where App_No In ('" + tempStudAppArrVal + "') And is_cancel = 1"; //Exam Attendance Canceled
-                            ds3.Clear();
-                            ds3.Dispose();
-                            ds3 = dacc.select_method(seatArrCom, hat, "Text");
-                            if (ds3.Tables.Count > 0 && ds3.Tables[0].Rows.Count > 0)
+                            dsSeat.Clear();
+                            dsSeat.Dispose();
+                            dsSeat = dacc.select_method(seatArrCom, hat, "Text");
+                            if (dsSeat.Tables.Count > 0 && dsSeat.Tables[0].Rows.Count > 0)
                             {
                                 daFlag = true;
                             }
@@ -692,18 +695,19 @@ public partial class Studentwise_Arrear_List : System.Web.UI.Page
                 }
                 #endregion  
 
-                if (ds3.Tables.Count > 0)
+                if (dsSeat.Tables.Count > 0)
                 {
                     DataView dv2 = new DataView();
 
-                    dv2 = ds3.Tables[0].DefaultView;
+                    dv2 = dsSeat.Tables[0].DefaultView;
 
                     dv2.RowFilter = "subject_no='" + stud_number + "'";
 
                     dv2.Sort = "r_date,seat_no";
                 }
                 //For Column Remove
-                ds3.Tables[0].Columns.RemoveAt(dep);
+                if (dep < ds3.Tables[0].Columns.Count)
+                    ds3.Tables[0].Columns.RemoveAt(dep);
             }
             #endregion
         }

@@ -55,6 +55,7 @@ public class StudentwiseTests
     [Fact]
     public void GoListsTheClassesOfTheBranchOrSaysNoRecords()
     {
+        // admin shows every student column: BindContent places them from the class's students with arrears.
         var browser = Browser.SignedIn().Get(Page);
         browser.Post(null, new() { ["ddlbatch"] = "2024", ["Button1"] = "Go" });
         var grid = browser.Grid("FpSpread1");

@@ -3,6 +3,9 @@ insert into usermaster values (1, 'admin', 13, 1, 1, 'True', null), (2, 'staff',
 insert into deptprivilages values (1, null, 101), (1, null, 102), (1, null, 201), (null, 7, 102);
 insert into tbl_attendance_rights values (1, 13, 2023), (1, 13, 2024);
 insert into master_settings values (1, 'column order', '0');
+-- admin shows every column of the student list.
+insert into master_settings select 1, c, '1' from unnest(array['roll_no_column', 'reg_no', 'stud_type', 'stud_name', 'batch_year',
+    'admission_no', 'app_no', 'exam_code', 'stud_code', 'reason', 'degree']) c;
 insert into column_degree values (13, 1, 'Roll No', 'Y');
 insert into course values (1, 'B.E.', 'BE', 13), (2, 'M.E.', 'ME', 13);
 insert into department values (10, 'Computer Science', 'CSE'), (20, 'Mechanical', 'MECH');
